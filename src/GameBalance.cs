@@ -364,8 +364,7 @@ public static class GameBalance {
 	/// lose precision or overflow the int.
 	/// </summary>
 	public static int getBasicGameScore( int dist, int sLen ) {
-		int retScore = ( int )( dist * DISTANCE_SCORE_VAL * ( sLen * 0.5f ) * ( sLen * 0.5f ) );
-		return retScore;
+		return ( int )( dist * DISTANCE_SCORE_VAL * ( sLen * 0.5f ) * ( sLen * 0.5f ) );
 	}
 
 	private static readonly SnakeInfo[] SNAKES = new SnakeInfo[ 16 ] {
@@ -503,7 +502,6 @@ public static class GameBalance {
 	/// that value.
 	/// </summary>
 	public static eSnakeType getNextSnakeReward( List< int > collectedSnakes, eSnakeCategory sCat ) {
-		eSnakeType _retType = eSnakeType.Invalid;
 		List< eSnakeType > _available = new List< eSnakeType >( );
 		switch ( sCat ) {
 			case eSnakeCategory.Rare:
@@ -561,8 +559,7 @@ public static class GameBalance {
 				}
 				break;
 		}
-		_retType = ( _available.Count > 0 ) ? _available[ UnityEngine.Random.Range( 0, _available.Count ) ] : eSnakeType.Invalid;
-		return _retType;
+		return ( _available.Count > 0 ) ? _available[ UnityEngine.Random.Range( 0, _available.Count ) ] : eSnakeType.Invalid;
 	}
 
 	public const int MIN_SESSION_TO_CRAZY_MODE = 2;
