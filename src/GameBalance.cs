@@ -311,7 +311,7 @@ public static class GameBalance {
 		// Obstacle road object types map to OBSTACLES rows by offset from Obstacle_CarBlue, so the
 		// eRoadObjectType obstacle entries must stay in the same order as these rows. An
 		// out-of-range type falls back to the first variant of the first row.
-		int idx = ( ( int )obsType - ( int )eRoadObjectType.Obstacle_CarBlue );
+		int idx = obsType - eRoadObjectType.Obstacle_CarBlue;
 		if ( idx >= 0 && idx < OBSTACLES.Length ) {
 			int availColorNb = OBSTACLES[ idx ].Length;
 			// Random.Range with int bounds excludes the maximum, so every variant in the row can
